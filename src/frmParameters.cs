@@ -6,6 +6,35 @@ namespace SMS_Utility
 {
     public partial class frmParameters : Form
     {
+        /// <summary>
+        /// Owning main window; RamtoHMI reports its progress on the main window's progress bar.
+        /// </summary>
+        frmMain MFrm;
+
+        /// <summary>
+        /// Gives the separator that Encode_Command splits a command line on.
+        /// </summary>
+        public CLSGetting Getting = new CLSGetting();
+
+        public frmParameters(frmMain Mf)
+        {
+            System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(Mf.strLanguage);
+            InitializeComponent();
+            MFrm = Mf;
+        }
+
+        /// <summary>
+        /// Shows the length in characters of each event message in frmMain.EvtMsg.
+        /// </summary>
+        private void EventMsgLen()
+        {
+            string strLen = "";
+            for (int i = 0; i < frmMain.EvtMsg.Length; i++)
+            {
+                strLen += "@EVTU" + i + ": " + (frmMain.EvtMsg[i].cMessage ?? "").Length + "\r\n";
+            }
+            MessageBox.Show(strLen);
+        }
 
         /// <summary>
         /// PC RAM Value to HMI
