@@ -143,7 +143,7 @@ namespace SMS_Utility
 
                     for (j = 0; j < 3; j++)
                     {
-                        lvi[i].SubItems.Add(split_tr[j + 14]);
+                        lvi[i].SubItems.Add(split_tr[j + 15]);
                     }
 
 
