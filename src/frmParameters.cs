@@ -892,7 +892,7 @@ namespace SMS_Utility
             System.Windows.Forms.MaskedTextBox CHK = (System.Windows.Forms.MaskedTextBox)sender;
             for (i = 0; i <= 9; i++)
             {
-                if (this.grpPhone.Controls[1 + i * 3].Name == CHK.Name)
+                if (this.grpPhone.Controls[11 + i * 3].Name == CHK.Name)
                 {
                     break;
                 }
@@ -904,7 +904,7 @@ namespace SMS_Utility
             }
             if (CHK.Text == "")
             {
-                System.Windows.Forms.CheckedListBox chkAuth = (System.Windows.Forms.CheckedListBox)this.grpPhone.Controls[2 + i * 3];
+                System.Windows.Forms.CheckedListBox chkAuth = (System.Windows.Forms.CheckedListBox)this.grpPhone.Controls[12 + i * 3];
                 for (j = 0; j <= 2; j++)
                 {
                     chkAuth.SetItemChecked(j, false);
