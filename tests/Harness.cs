@@ -53,6 +53,10 @@ namespace SMS_Utility.Tests
             }
             StopDevice();
             Directory.Delete(work, true);
+            // Mono's X11 driver fails when it finalizes a form's buffers after the display is gone.
+            main.Dispose();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             Console.WriteLine("{0} passed, {1} failed", passed, failed);
             return failed == 0 ? 0 : 1;
         }
