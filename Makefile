@@ -1,6 +1,7 @@
 # make: builds the program; make test: builds and runs the tests; make run: starts the device
 # stand-in and the program.
 PORT ?= /tmp/sms-device
+STATE ?= stubs/sample.state
 PRELOAD = $(CURDIR)/stubs/ptyioctl.so
 
 build: $(PRELOAD)
@@ -14,8 +15,8 @@ test: build
 	xvfb-run -a env LD_PRELOAD=$(PRELOAD) mono --debug bin/Tests.exe
 
 run: build
-	python3 stubs/device.py $(PORT) stubs/sample.state & device=$$!; \
+	python3 stubs/device.py $(PORT) $(STATE) & device=$$!; trap "kill $$device 2>/dev/null" EXIT INT TERM; \
 	sleep 1; echo "Type $(PORT) into the port box and press Connect."; \
-	LD_PRELOAD=$(PRELOAD) mono bin/SMS_Utility.exe; kill $$device
+	LD_PRELOAD=$(PRELOAD) mono bin/SMS_Utility.exe
 
 .PHONY: build test run

@@ -52,7 +52,7 @@ namespace SMS_Utility
             }
             catch (Exception ex)
             {
-                setlblCmdStatus(0, ex.Message);
+                setlblCmdStatus(0, "Cannot open " + cmbPort.Text + ": " + ex.Message);
             }
         }
 

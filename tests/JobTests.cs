@@ -16,6 +16,7 @@ namespace SMS_Utility.Tests
             StopDevice();
             Connect(port);
             Check(!frmMain.serialPort1.IsOpen, "no port open on a name that does not exist");
+            Check(Field<ToolStripStatusLabel>(main, "lblCmdStatus").Text.StartsWith("Cannot open " + port + ": "), "the failure in the status");
             Equal(Color.Red, Field<ToolStripStatusLabel>(main, "lblCmdStatus").ForeColor, "failure colour");
             Device();
             Check(frmMain.serialPort1.IsOpen, "the port open");
