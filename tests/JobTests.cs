@@ -131,7 +131,7 @@ namespace SMS_Utility.Tests
 
         static void Lamps(Form f, string[] names, string reds)
         {
-            Equal(reds, string.Concat(names.Select(n => Find<Label>(f, n).BackColor == Color.Red ? "1" : Find<Label>(f, n).BackColor == Color.Silver ? "0" : "?")), "lamps");
+            Equal(reds, string.Concat(names.Select(n => Find<Label>(f, n).BackColor).Select(c => c == Color.Red ? "1" : c == Color.Silver ? "0" : "?")), "lamps");
         }
 
         /// <summary>
