@@ -433,7 +433,10 @@ namespace SMS_Utility
 
                         for (j = 1; j < listView1.Items[i].SubItems.Count; j++)
                         {
-                            myStr = myStr + "," + listView1.Items[i].SubItems[j].Text;
+                            string strField = listView1.Items[i].SubItems[j].Text;
+                            if (strField.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) != -1)
+                                strField = "\"" + strField.Replace("\"", "\"\"") + "\"";
+                            myStr = myStr + "," + strField;
                         }
 
                         myStreamWriter.WriteLine(myStr);

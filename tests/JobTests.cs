@@ -77,15 +77,16 @@ namespace SMS_Utility.Tests
 
         static void TestSMSRecordsReadSavedAndDeleted()
         {
-            Device();
+            Device("LOG=00540061006E006B0020006C006F0077002C000A0063006800650063006B002000700075006D0070>UCS2>SEND>0911000222>2026/12/17 09:10:00");
             frmRecords f = Open<frmRecords>("btnRecords");
             Find<TabControl>(f, "tabControl1").SelectedIndex = 1;
             Application.DoEvents();
             Equal("SMS records read", Answer(() => Click(f, "btnEvtRD_Read")).Single(), "message");
-            Equal("2", Find<Label>(f, "lblEvtTotalNum").Text, "total");
+            Equal("3", Find<Label>(f, "lblEvtTotalNum").Text, "total");
             string[] rows = {
                 "1,2026/12/17 09:00:00,7-Bit (Send to),0912345678,Pump failure",
-                "2,2026/12/17 09:05:00,UCS2 (Receive from),0987654321,Grüße" };
+                "2,2026/12/17 09:05:00,UCS2 (Receive from),0987654321,Grüße",
+                "3,2026/12/17 09:10:00,UCS2 (Send to),0911000222,\"Tank low,\ncheck pump\"" };
             string[] csv = SaveCsv(f, "btnEvtRD_Save");
             Equal("No,Report Date,Command Type,Number,Event Message", csv[0], "CSV header");
             Equal(string.Join("\n", rows), string.Join("\n", csv.Skip(1)), "CSV rows");
