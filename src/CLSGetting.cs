@@ -1192,7 +1192,7 @@ namespace SMS_Utility
 
         public bool getIOStatus_GTP(out uint[] di_s, out string[] ai_s, out uint[] do_s, out uint ct0, out uint ct1, out uint ct2, out string strReport)
         {
-            int iTimeout;
+            int iTimeout = frmMain.serialPort1.ReadTimeout;
             string[] strTemp;
             uint i, j;
             try
@@ -1267,6 +1267,7 @@ namespace SMS_Utility
                 ct0 = 0;
                 ct1 = 0;
                 ct2 = 0;
+                frmMain.serialPort1.ReadTimeout = iTimeout;
                 strReport = e.Message;
                 return false;
             }
@@ -1316,7 +1317,7 @@ namespace SMS_Utility
         {
             string[] strTemp;
             string strTemp1;
-            int Timeout;
+            int Timeout = frmMain.serialPort1.ReadTimeout;
             try
             {
                 Timeout = frmMain.serialPort1.ReadTimeout;
@@ -1381,6 +1382,7 @@ namespace SMS_Utility
                 smslog = new string[500];
                 crpt_num = 0;
                 smslog_num = 0;
+                frmMain.serialPort1.ReadTimeout = Timeout;
                 strReport = e.Message;
                 return false;
             }
