@@ -376,7 +376,7 @@ namespace SMS_Utility
                         {
                             frmMain.M_SysInfo.iBATAlertPercent = Convert.ToUInt32(strValue[1]);
                             frmMain.M_SysInfo.iEnbBATAlert = Convert.ToUInt32(Convert.ToUInt32(strValue[2]));
-                            frmMain.M_SysInfo.iBATAlertMV = (uint)(3500 + 7 * (this.mskBATAlertPercent.Value));
+                            frmMain.M_SysInfo.iBATAlertMV = (uint)(3500 + 7 * frmMain.M_SysInfo.iBATAlertPercent);
                         }
                         catch (Exception)
                         {
@@ -481,7 +481,7 @@ namespace SMS_Utility
                         }
                         catch
                         {
-                            iTmp = Convert.ToInt32(strValue[0].Substring(5)) - 1;
+                            iTmp = Convert.ToInt32(strValue[0].Substring(5));
                             frmMain.EvtMsg[iTmp].cMessage = "";
                         }
                         break;
