@@ -1197,7 +1197,6 @@ namespace SMS_Utility
             uint i, j;
             try
             {
-                iTimeout = frmMain.serialPort1.ReadTimeout;
                 frmMain.serialPort1.ReadTimeout = 3000;
                 frmMain.serialPort1.Write("@IOSTA" + strEnd);
                 strReport = frmMain.serialPort1.ReadLine();
@@ -1320,7 +1319,6 @@ namespace SMS_Utility
             int Timeout = frmMain.serialPort1.ReadTimeout;
             try
             {
-                Timeout = frmMain.serialPort1.ReadTimeout;
                 frmMain.serialPort1.ReadTimeout = 5000;
                 crptlog = new string[500];
                 smslog = new string[500];
