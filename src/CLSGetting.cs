@@ -711,7 +711,7 @@ namespace SMS_Utility
                     {
                         case "DAI_NO_USE":
                             {
-                                iIsEnable = (uint)0;
+                                iIsEnable = 0;
                                 strType = "NO USE";
                                 strSubType = "";
                                 iHoldTime = 0;
@@ -731,7 +731,7 @@ namespace SMS_Utility
                             }
                         case "COUNTER":
                             {
-                                iIsEnable = (uint)1;
+                                iIsEnable = 1;
                                 strType = strType2;
                                 strSubType = strTemp[4];
                                 iHoldTime = Convert.ToUInt32(strTemp[5]);
@@ -765,7 +765,7 @@ namespace SMS_Utility
                             }
                         case "DI":
                             {
-                                iIsEnable = (uint)1;
+                                iIsEnable = 1;
                                 strType = strType2;
                                 strSubType = strTemp[4];
                                 iHoldTime = Convert.ToUInt32(strTemp[5]);
@@ -798,7 +798,7 @@ namespace SMS_Utility
                             }
                         case "AI":
                             {
-                                iIsEnable = (uint)1;
+                                iIsEnable = 1;
                                 strType = strType2;
                                 strSubType = strTemp[4];
                                 iHoldTime = Convert.ToUInt32(strTemp[5]);
@@ -889,7 +889,7 @@ namespace SMS_Utility
                                 }
                                 else
                                 {
-                                    iIsEnable = (uint)0;
+                                    iIsEnable = 0;
                                     strType = "NO USE";
                                     strSubType = "";
                                     iHoldTime = 0;
@@ -909,7 +909,7 @@ namespace SMS_Utility
                             }
                         case "REPORT":
                             {
-                                iIsEnable = (uint)1;
+                                iIsEnable = 1;
                                 strType = "REPORT";
                                 strSubType = "";
                                 iHoldTime = 0;
@@ -936,7 +936,7 @@ namespace SMS_Utility
 
                         default:
                             {
-                                iIsEnable = (uint)0;
+                                iIsEnable = 0;
                                 strType = "NO USE";
                                 strSubType = "";
                                 iHoldTime = 0;
@@ -957,7 +957,7 @@ namespace SMS_Utility
                 }
                 else
                 {
-                    iIsEnable = (uint)0;
+                    iIsEnable = 0;
                     strType = "NO USE";
                     strSubType = "";
                     uiCh = 99;
@@ -979,7 +979,7 @@ namespace SMS_Utility
             }
             catch (Exception e)
             {
-                iIsEnable = (uint)0;
+                iIsEnable = 0;
                 strType = "NO USE";
                 strSubType = "";
                 uiCh = 99;

@@ -356,16 +356,16 @@ namespace SMS_Utility
             {
                 // Indices 0 to 7 of AI_Status map directly to AI0Val through AI7Val, so AI_Status
                 // must hold at least eight entries after a successful read.
-                AI0Val.Text = ((frmMain.M_SysInfo.AI_Status[0])).ToString();
-                AI1Val.Text = ((frmMain.M_SysInfo.AI_Status[1])).ToString();
-                AI2Val.Text = ((frmMain.M_SysInfo.AI_Status[2])).ToString();
-                AI3Val.Text = ((frmMain.M_SysInfo.AI_Status[3])).ToString();
-                AI4Val.Text = ((frmMain.M_SysInfo.AI_Status[4])).ToString();
-                AI5Val.Text = ((frmMain.M_SysInfo.AI_Status[5])).ToString();
-                AI6Val.Text = ((frmMain.M_SysInfo.AI_Status[6])).ToString();
-                AI7Val.Text = ((frmMain.M_SysInfo.AI_Status[7])).ToString();
-                AIGain1.Text = ((frmMain.M_SysInfo.Gain_p)).ToString();
-                AIOffset1.Text = ((frmMain.M_SysInfo.Offset_p)).ToString();
+                AI0Val.Text = frmMain.M_SysInfo.AI_Status[0];
+                AI1Val.Text = frmMain.M_SysInfo.AI_Status[1];
+                AI2Val.Text = frmMain.M_SysInfo.AI_Status[2];
+                AI3Val.Text = frmMain.M_SysInfo.AI_Status[3];
+                AI4Val.Text = frmMain.M_SysInfo.AI_Status[4];
+                AI5Val.Text = frmMain.M_SysInfo.AI_Status[5];
+                AI6Val.Text = frmMain.M_SysInfo.AI_Status[6];
+                AI7Val.Text = frmMain.M_SysInfo.AI_Status[7];
+                AIGain1.Text = frmMain.M_SysInfo.Gain_p;
+                AIOffset1.Text = frmMain.M_SysInfo.Offset_p;
 
                 strRes = rm.GetString("strReadAIsSuccess");
                 MFrm.setlblCmdStatus(1, strRes);

@@ -347,7 +347,7 @@ namespace SMS_Utility
                         try
                         {
                             frmMain.M_SysInfo.bAlert05Min = Convert.ToUInt32(strValue[1]);
-                            frmMain.M_SysInfo.iEnbAlert05 = Convert.ToUInt32(Convert.ToUInt32(strValue[2]));
+                            frmMain.M_SysInfo.iEnbAlert05 = Convert.ToUInt32(strValue[2]);
                         }
                         catch (Exception)
                         {
@@ -360,7 +360,7 @@ namespace SMS_Utility
                         try
                         {
                             frmMain.M_SysInfo.bAutoReportDay = Convert.ToUInt32(strValue[1]);
-                            frmMain.M_SysInfo.iEnbAutoRtDay = Convert.ToUInt32(Convert.ToUInt32(strValue[3]));
+                            frmMain.M_SysInfo.iEnbAutoRtDay = Convert.ToUInt32(strValue[3]);
                             frmMain.M_SysInfo.cAutoRtTime = strValue[2];
                         }
                         catch (Exception)
@@ -375,7 +375,7 @@ namespace SMS_Utility
                         try
                         {
                             frmMain.M_SysInfo.iBATAlertPercent = Convert.ToUInt32(strValue[1]);
-                            frmMain.M_SysInfo.iEnbBATAlert = Convert.ToUInt32(Convert.ToUInt32(strValue[2]));
+                            frmMain.M_SysInfo.iEnbBATAlert = Convert.ToUInt32(strValue[2]);
                             frmMain.M_SysInfo.iBATAlertMV = (uint)(3500 + 7 * frmMain.M_SysInfo.iBATAlertPercent);
                         }
                         catch (Exception)
@@ -930,7 +930,7 @@ namespace SMS_Utility
             {
                 return;
             }
-            this.grpPhone.Controls[i].Enabled = Convert.ToBoolean(CHK.GetItemChecked(3));
+            this.grpPhone.Controls[i].Enabled = CHK.GetItemChecked(3);
         }
 
         private void chkRptChecksum_CheckedChanged(object sender, EventArgs e)
@@ -964,7 +964,7 @@ namespace SMS_Utility
         {
             TextBox ctrlContol = (TextBox)sender;
             decimal iletVal = 0;
-            if (decimal.TryParse(ctrlContol.Text.ToString(), out iletVal))
+            if (decimal.TryParse(ctrlContol.Text, out iletVal))
             {
                 ctrlContol.Text = iletVal.ToString();
             }
