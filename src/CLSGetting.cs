@@ -681,7 +681,7 @@ namespace SMS_Utility
 
         public bool getEvntInfo_GTP(uint iNo, out uint iIsEnable, out string strType,out string strSubType,out uint uiCh, out uint iHoldTime,out uint iResetTime, out uint iIsCounter, out double fAi_hgih,out double fAi_low, out uint iIsRPEnable,out uint iRP_Days,out string strRP_HMS,out string strIsDOON,out uint iDO_HoldTime,out uint iIsVoice,out uint iIsSMSDBS, out string strReport)
         {
-            string[] strTemp = new string[50];
+            string[] strTemp;
             try
             {
                 frmMain.serialPort1.Write("@EVNT" + iNo + strEnd);
@@ -1007,7 +1007,7 @@ namespace SMS_Utility
 
                 uint iLen = 0;
                 uint i;
-                string[] strPhone = new string[20];
+                string[] strPhone;
                 frmMain.serialPort1.Write("@PHONE" + iNo + strEnd);
                 strReport = frmMain.serialPort1.ReadLine();
                 Console.WriteLine(strReport);

@@ -56,7 +56,7 @@ namespace SMS_Utility
             }
 
             this.txt_cSIMNumber.Text = frmMain.M_SysInfo.cSIMNumber;
-            System.Windows.Forms.CheckedListBox CHK = new System.Windows.Forms.CheckedListBox();
+            System.Windows.Forms.CheckedListBox CHK;
 
             for (i = 0; i <= 9; i++)
             {
@@ -511,9 +511,8 @@ namespace SMS_Utility
         private void cmbDI_Type_SelectedIndexChanged(object sender, EventArgs e)
         {
             int i, k;
-            ComboBox CMB = new ComboBox();
 
-            CMB = (ComboBox)sender;
+            ComboBox CMB = (ComboBox)sender;
             for (i = 0; i <= 9; i++)
             {
                 if (this.grpDIType.Controls[i].Controls[2].Name == CMB.Name)
@@ -534,11 +533,9 @@ namespace SMS_Utility
                     this.grpDIType.Controls[i].Controls[k].Enabled = false;
                 }
                 this.grpDIType.Controls[i].Controls[3].Text = "0";
-                System.Windows.Forms.CheckBox CHK = new System.Windows.Forms.CheckBox();
-                System.Windows.Forms.NumericUpDown NUM = new System.Windows.Forms.NumericUpDown();
-                CHK = (System.Windows.Forms.CheckBox)this.grpDIType.Controls[i].Controls[4];
+                System.Windows.Forms.CheckBox CHK = (System.Windows.Forms.CheckBox)this.grpDIType.Controls[i].Controls[4];
                 CHK.Checked = false;
-                NUM = (System.Windows.Forms.NumericUpDown)this.grpDIType.Controls[i].Controls[5];
+                System.Windows.Forms.NumericUpDown NUM = (System.Windows.Forms.NumericUpDown)this.grpDIType.Controls[i].Controls[5];
                 NUM.Value = 0;
                 this.grpDIType.Controls[i].Controls[6].Text = "0";
             }
@@ -554,9 +551,8 @@ namespace SMS_Utility
         private void btnDIShortMsg_Click(object sender, EventArgs e)
         {
             int i;
-            System.Windows.Forms.Button BTN = new System.Windows.Forms.Button();
 
-            BTN = (System.Windows.Forms.Button)sender;
+            System.Windows.Forms.Button BTN = (System.Windows.Forms.Button)sender;
             for (i = 0; i <= 2; i++)
             {
                 if (this.grpDIType.Controls[i].Controls[7].Name == BTN.Name)
@@ -574,9 +570,8 @@ namespace SMS_Utility
         private void btnAIShortMsg_Click(object sender, EventArgs e)
         {
             int i;
-            System.Windows.Forms.Button BTN = new System.Windows.Forms.Button();
 
-            BTN = (System.Windows.Forms.Button)sender;
+            System.Windows.Forms.Button BTN = (System.Windows.Forms.Button)sender;
             for (i = 0; i <= 4; i++)
             {
                 if (this.grpAIType.Controls[i].Controls[9].Name == BTN.Name)
@@ -595,9 +590,8 @@ namespace SMS_Utility
         private void btnEventSet_Click(object sender, EventArgs e)
         {
             int i;
-            System.Windows.Forms.Button BTN = new System.Windows.Forms.Button();
 
-            BTN = (System.Windows.Forms.Button)sender;
+            System.Windows.Forms.Button BTN = (System.Windows.Forms.Button)sender;
             for (i = 0; i <= 9; i++)
             {
                 if (this.grpPhone.Controls[i].Name == BTN.Name)
@@ -621,9 +615,8 @@ namespace SMS_Utility
         private void chkDI_DO_CheckedChanged(object sender, EventArgs e)
         {
             int i,m;
-            System.Windows.Forms.CheckBox CHK = new System.Windows.Forms.CheckBox();
 
-            CHK = (System.Windows.Forms.CheckBox)sender;
+            System.Windows.Forms.CheckBox CHK = (System.Windows.Forms.CheckBox)sender;
             for (i = 0; i <= 6; i++)
             {
                 if (this.grpDIType.Controls[i].Controls[4].Name == CHK.Name)
@@ -651,8 +644,7 @@ namespace SMS_Utility
                 {
                     this.grpDIType.Controls[i].Controls[m].Enabled = false;
                 }
-                System.Windows.Forms.NumericUpDown NUM = new System.Windows.Forms.NumericUpDown();
-                NUM = (System.Windows.Forms.NumericUpDown)this.grpDIType.Controls[i].Controls[5];
+                System.Windows.Forms.NumericUpDown NUM = (System.Windows.Forms.NumericUpDown)this.grpDIType.Controls[i].Controls[5];
                 NUM.Value = 0;
                 this.grpDIType.Controls[i].Controls[6].Text = "0";
             }
@@ -662,9 +654,8 @@ namespace SMS_Utility
         private void chkAI_DO_CheckedChanged(object sender, EventArgs e)
         {
             int i, m;
-            System.Windows.Forms.CheckBox CHK = new System.Windows.Forms.CheckBox();
 
-            CHK = (System.Windows.Forms.CheckBox)sender;
+            System.Windows.Forms.CheckBox CHK = (System.Windows.Forms.CheckBox)sender;
             for (i = 0; i <= 4; i++)
             {
                 if (this.grpAIType.Controls[i].Controls[6].Name == CHK.Name)
@@ -691,8 +682,7 @@ namespace SMS_Utility
                 {
                     this.grpAIType.Controls[i].Controls[m].Enabled = false;
                 }
-                System.Windows.Forms.NumericUpDown NUM = new System.Windows.Forms.NumericUpDown();
-                NUM = (System.Windows.Forms.NumericUpDown)this.grpAIType.Controls[i].Controls[7];
+                System.Windows.Forms.NumericUpDown NUM = (System.Windows.Forms.NumericUpDown)this.grpAIType.Controls[i].Controls[7];
 
                 NUM.Value = 0;
                 this.grpAIType.Controls[i].Controls[8].Text = "0";
@@ -741,9 +731,8 @@ namespace SMS_Utility
         private void chkDI_CheckedChanged(object sender, EventArgs e)
         {
             int i, k;
-            System.Windows.Forms.CheckBox CHK = new System.Windows.Forms.CheckBox();
 
-            CHK = (System.Windows.Forms.CheckBox)sender;
+            System.Windows.Forms.CheckBox CHK = (System.Windows.Forms.CheckBox)sender;
             for (i = 0; i <= 2; i++)
             {
                 if (this.grpDIType.Controls[i].Controls[1].Name == CHK.Name)
@@ -777,11 +766,9 @@ namespace SMS_Utility
                 }
                 this.grpDIType.Controls[i].Controls[2].Text = "";
                 this.grpDIType.Controls[i].Controls[3].Text = "0";
-                System.Windows.Forms.CheckBox CHK1 = new System.Windows.Forms.CheckBox();
-                System.Windows.Forms.NumericUpDown NUM = new System.Windows.Forms.NumericUpDown();
-                CHK1 = (System.Windows.Forms.CheckBox)this.grpDIType.Controls[i].Controls[4];
+                System.Windows.Forms.CheckBox CHK1 = (System.Windows.Forms.CheckBox)this.grpDIType.Controls[i].Controls[4];
                 CHK1.Checked = false;
-                NUM = (System.Windows.Forms.NumericUpDown)this.grpDIType.Controls[i].Controls[5];
+                System.Windows.Forms.NumericUpDown NUM = (System.Windows.Forms.NumericUpDown)this.grpDIType.Controls[i].Controls[5];
                 NUM.Value = 0;
                 this.grpDIType.Controls[i].Controls[6].Text = "0";
             }
@@ -790,9 +777,8 @@ namespace SMS_Utility
         private void chkAI_CheckedChanged(object sender, EventArgs e)
         {
             int i, k;
-            System.Windows.Forms.CheckBox CHK = new System.Windows.Forms.CheckBox();
 
-            CHK = (System.Windows.Forms.CheckBox)sender;
+            System.Windows.Forms.CheckBox CHK = (System.Windows.Forms.CheckBox)sender;
             for (i = 0; i <= 4; i++)
             {
                 if (this.grpAIType.Controls[i].Controls[1].Name == CHK.Name)
@@ -828,11 +814,9 @@ namespace SMS_Utility
                 this.grpAIType.Controls[i].Controls[3].Text = "0";
                 this.grpAIType.Controls[i].Controls[4].Text = "0";
                 this.grpAIType.Controls[i].Controls[5].Text = "0";
-                System.Windows.Forms.CheckBox CHK1 = new System.Windows.Forms.CheckBox();
-                System.Windows.Forms.NumericUpDown NUM = new System.Windows.Forms.NumericUpDown();
-                CHK1 = (System.Windows.Forms.CheckBox)this.grpAIType.Controls[i].Controls[6];
+                System.Windows.Forms.CheckBox CHK1 = (System.Windows.Forms.CheckBox)this.grpAIType.Controls[i].Controls[6];
                 CHK1.Checked = false;
-                NUM = (System.Windows.Forms.NumericUpDown)this.grpAIType.Controls[i].Controls[7];
+                System.Windows.Forms.NumericUpDown NUM = (System.Windows.Forms.NumericUpDown)this.grpAIType.Controls[i].Controls[7];
                 NUM.Value = 0;
                 this.grpAIType.Controls[i].Controls[8].Text = "0";
             }
@@ -841,9 +825,8 @@ namespace SMS_Utility
         private void mskTriggerSec_Leave(object sender, EventArgs e)
         {
             int i;
-            System.Windows.Forms.MaskedTextBox CHK = new System.Windows.Forms.MaskedTextBox();
 
-            CHK = (System.Windows.Forms.MaskedTextBox)sender;
+            System.Windows.Forms.MaskedTextBox CHK = (System.Windows.Forms.MaskedTextBox)sender;
             for (i = 0; i <= 9; i++)
             {
                 if (this.grpDIType.Controls[i].Controls[3].Name == CHK.Name)
@@ -865,9 +848,8 @@ namespace SMS_Utility
         private void mskDI_Sec_Leave(object sender, EventArgs e)
         {
             int i;
-            System.Windows.Forms.MaskedTextBox CHK = new System.Windows.Forms.MaskedTextBox();
 
-            CHK = (System.Windows.Forms.MaskedTextBox)sender;
+            System.Windows.Forms.MaskedTextBox CHK = (System.Windows.Forms.MaskedTextBox)sender;
             for (i = 0; i <= 9; i++)
             {
                 if (this.grpDIType.Controls[i].Controls[6].Name == CHK.Name)
@@ -915,9 +897,8 @@ namespace SMS_Utility
         private void chk__MouseUp(object sender, MouseEventArgs e)
         {
             int i;
-            System.Windows.Forms.CheckedListBox CHK = new System.Windows.Forms.CheckedListBox();
 
-            CHK = (System.Windows.Forms.CheckedListBox)sender;
+            System.Windows.Forms.CheckedListBox CHK = (System.Windows.Forms.CheckedListBox)sender;
             for (i = 0; i <= 9; i++)
             {
                 if (this.grpPhone.Controls[i * 3 + 12].Name == CHK.Name)

@@ -121,8 +121,7 @@ namespace SMS_Utility
 
                     lvi[i].SubItems.Add(split3[3]);
 
-                    string split_tmp = split3[0];
-                    string[] split_tr = split_tmp.Split(new char[] { ';' });
+                    string[] split_tr = split3[0].Split(new char[] { ';' });
                     for (j = 0; j < 3; j++)
                     {
                         lvi[i].SubItems.Add(split_tr[j + 1]);
@@ -325,7 +324,7 @@ namespace SMS_Utility
                 for (i = 0; i < (int)frmMain.M_SysInfo.SMS_NUM; i++)
                 {
                     string[] split;
-                    byte[] UCS2_Convert = new byte[300];
+                    byte[] UCS2_Convert;
 
                     lvi[i] = new ListViewItem();
                     lvi[i].Text = Convert.ToString(i + 1);
