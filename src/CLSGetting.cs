@@ -368,7 +368,7 @@ namespace SMS_Utility
             }
         }
         
-        public bool getSPIC(out int iPINState,out string strReport)
+        public bool getPINState(out int iPINState,out string strReport)
         {
             string[] strTemp;
             try
