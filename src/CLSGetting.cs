@@ -650,7 +650,7 @@ namespace SMS_Utility
             }
         }
 
-        public bool getMachineID_GTP(out string strDevName, out string strReport)
+        public bool getMachineID_GTP(out string mID, out string strReport)
         {
             string[] strTemp;
             try
@@ -662,24 +662,24 @@ namespace SMS_Utility
 
                 if (strTemp[2] == "OK")
                 {
-                    strDevName = strTemp[3];
+                    mID = strTemp[3];
                     return true;
                 }
                 else
                 {
-                    strDevName = null;
+                    mID = null;
                     return false;
                 }
             }
             catch (Exception e)
             {
-                strDevName = null;
+                mID = null;
                 strReport = e.Message;
                 return false;
             }
         }
 
-        public bool getEvntInfo_GTP(uint iNo, out uint iIsEnable, out string strType,out string strSubType,out uint uiCh, out uint iHoldTime,out uint iResetTime, out uint iIsCounter, out double fAi_hgih,out double fAi_low, out uint iIsRPEnable,out uint iRP_Days,out string strRP_HMS,out string strIsDOON,out uint iDO_HoldTime,out uint iIsVoice,out uint iIsSMSDBS, out string strReport)
+        public bool getEvntInfo_GTP(uint iNo, out uint iIsEnable, out string strType,out string strSubType,out uint uiCh, out uint iHoldTime,out uint iResetTime, out uint iIsCounter, out double fAi_high,out double fAi_low, out uint iIsRPEnable,out uint iRP_Days,out string strRP_HMS,out string strIsDOON,out uint iDO_HoldTime,out uint iIsVoice,out uint iIsSMSDBS, out string strReport)
         {
             string[] strTemp;
             try
@@ -717,7 +717,7 @@ namespace SMS_Utility
                                 iHoldTime = 0;
                                 iResetTime = 0;
                                 iIsCounter = 0;
-                                fAi_hgih = 10;
+                                fAi_high = 10;
                                 fAi_low = -10;
                                 iIsRPEnable = 0;
                                 iRP_Days = 1;
@@ -737,7 +737,7 @@ namespace SMS_Utility
                                 iHoldTime = Convert.ToUInt32(strTemp[5]);
                                 iResetTime = Convert.ToUInt32(strTemp[6]);
                                 iIsCounter = 1;
-                                fAi_hgih = 10;
+                                fAi_high = 10;
                                 fAi_low = -10;
                                 iIsRPEnable = 0;
                                 iRP_Days = 1;
@@ -771,7 +771,7 @@ namespace SMS_Utility
                                 iHoldTime = Convert.ToUInt32(strTemp[5]);
                                 iResetTime = Convert.ToUInt32(strTemp[6]);
                                 iIsCounter = 0;
-                                fAi_hgih = 10;
+                                fAi_high = 10;
                                 fAi_low = -10;
                                 iIsRPEnable = 0;
                                 iRP_Days = 1;
@@ -807,7 +807,7 @@ namespace SMS_Utility
 
                                 if (strSubType == "HIGH")
                                 {
-                                    fAi_hgih = Convert.ToDouble(strTemp[7]);
+                                    fAi_high = Convert.ToDouble(strTemp[7]);
                                     fAi_low = -10;
                                     iIsRPEnable = 0;
                                     iRP_Days = 1;
@@ -835,7 +835,7 @@ namespace SMS_Utility
                                 }
                                 else if (strSubType == "LOW")
                                 {
-                                    fAi_hgih = 10;
+                                    fAi_high = 10;
                                     fAi_low = Convert.ToDouble(strTemp[7]);
                                     iIsRPEnable = 0;
                                     iRP_Days = 1;
@@ -862,7 +862,7 @@ namespace SMS_Utility
                                 }
                                 else if (strSubType == "HL")
                                 {
-                                    fAi_hgih = Convert.ToDouble(strTemp[7]);
+                                    fAi_high = Convert.ToDouble(strTemp[7]);
                                     fAi_low = Convert.ToDouble(strTemp[8]);
                                     iIsRPEnable = 0;
                                     iRP_Days = 1;
@@ -895,7 +895,7 @@ namespace SMS_Utility
                                     iHoldTime = 0;
                                     iResetTime = 0;
                                     iIsCounter = 0;
-                                    fAi_hgih = 10;
+                                    fAi_high = 10;
                                     fAi_low = -10;
                                     iIsRPEnable = 0;
                                     iRP_Days = 1;
@@ -915,7 +915,7 @@ namespace SMS_Utility
                                 iHoldTime = 0;
                                 iResetTime = 0;
                                 iIsCounter = 0;
-                                fAi_hgih = 10;
+                                fAi_high = 10;
                                 fAi_low = -10;
                                 iIsRPEnable = 1;
                                 iRP_Days = Convert.ToUInt32(strTemp[4]);
@@ -942,7 +942,7 @@ namespace SMS_Utility
                                 iHoldTime = 0;
                                 iResetTime = 0;
                                 iIsCounter = 0;
-                                fAi_hgih = 10;
+                                fAi_high = 10;
                                 fAi_low = -10;
                                 iIsRPEnable = 0;
                                 iRP_Days = 1;
@@ -964,7 +964,7 @@ namespace SMS_Utility
                     iHoldTime = 0;
                     iResetTime = 0;
                     iIsCounter = 0;
-                    fAi_hgih = 10;
+                    fAi_high = 10;
                     fAi_low = -10;
                     iIsRPEnable = 0;
                     iRP_Days = 1;
@@ -986,7 +986,7 @@ namespace SMS_Utility
                 iHoldTime = 0;
                 iResetTime = 0;
                 iIsCounter = 0;
-                fAi_hgih = 10;
+                fAi_high = 10;
                 fAi_low = -10;
                 iIsRPEnable = 0;
                 iRP_Days = 1;
